@@ -1,6 +1,4 @@
-using System;
 using System.Runtime.InteropServices;
-using Microsoft.Win32;
  
 public partial class CreaformCOM : System.IDisposable
 {

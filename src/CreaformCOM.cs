@@ -48,7 +48,7 @@ public partial class CreaformCOM : System.IDisposable
             return false;
         }
 
-        return ImportModel(tool) ? true : false;
+        return ImportModel(tool);
     }
 
     public void VXelements_API_Finish()
